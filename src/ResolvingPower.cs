@@ -14,7 +14,7 @@ namespace EDID_Wizard
         {
             XmlDocument xd = new XmlDocument();
             xd.XmlResolver = null;
-            xd.Load(System.Windows.Forms.Application.StartupPath + @"\resolvingPower.xml");
+            xd.Load(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "resolvingPower.xml"));
             rootXn = xd.SelectSingleNode("root");
             list = rootXn.SelectNodes("data");
             logFlg = rootXn.SelectSingleNode("logFlg").InnerText;
