@@ -7,16 +7,6 @@ namespace EDID_Wizard.Tests
 {
     public class DescriptorPageTests
     {
-        /// <summary>Sets the text box, clicks row 3 and checks the page refused: message, page still shown, key kept.</summary>
-        static void Refuses(MainForm form, int row, string name, string text, string key)
-        {
-            string old = TestUi.Dic(form)[key];
-            TestUi.Find<TextBox>(TestUi.Page<Control>(form, row), name).Text = text;
-            Assert.NotNull(TestUi.Message(() => TestUi.ClickRow(form, 3)));
-            Assert.True(((PageInfo)TestUi.Page<Control>(form, row)).IsShow());
-            Assert.Equal(old, TestUi.Dic(form)[key]);
-        }
-
         [Fact]
         public void PickedResolutionFillsTimingAndIsSaved()
         {
@@ -41,9 +31,8 @@ namespace EDID_Wizard.Tests
             using (MainForm form = TestUi.Open())
             {
                 TestUi.ClickRow(form, 7);
-                Refuses(form, 7, "VSyncOffset", "64", "DTD1_VSyncOffset");
+                TestUi.AssertRefused(form, 7, "VSyncOffset", "DTD1_VSyncOffset", "64", "V Sync Offset: 0-63");
                 DetailTimingDescriptionView page = TestUi.Page<DetailTimingDescriptionView>(form, 7);
-                TestUi.Find<TextBox>(page, "VSyncOffset").Text = "4";
                 TestUi.Find<TextBox>(page, "HBlankingTime").Text = "720";
                 TestUi.ClickRow(form, 3);
                 Assert.Equal("56.25", TestUi.Dic(form)["DTD1_HFrequency"]);
@@ -57,9 +46,8 @@ namespace EDID_Wizard.Tests
             using (MainForm form = TestUi.Open())
             {
                 TestUi.ClickRow(form, 8);
-                Refuses(form, 8, "MinVRate", "80", "DTD2_MinVRate");
-                TestUi.Find<TextBox>(TestUi.Page<Control>(form, 8), "MinVRate").Text = "56";
-                Refuses(form, 8, "MaxPixelClock", "175", "DTD2_MaxPixelClock");
+                TestUi.AssertRefused(form, 8, "MinVRate", "DTD2_MinVRate", "80", "Min V Rate (Hz): at most Max V Rate (Hz)");
+                TestUi.AssertRefused(form, 8, "MaxPixelClock", "DTD2_MaxPixelClock", "175", "Max Pixel Clock (MHz): 10-2550, a multiple of 10");
             }
         }
 
@@ -69,7 +57,7 @@ namespace EDID_Wizard.Tests
             using (MainForm form = TestUi.Open())
             {
                 TestUi.ClickRow(form, 9);
-                Refuses(form, 9, "MonitorText", "ABCDEFGHIJKLMN", "DTD3_Text");
+                TestUi.AssertRefused(form, 9, "MonitorText", "DTD3_Text", "ABCDEFGHIJKLMN", "Monitor Name: 0-13 printable ASCII characters");
                 TestUi.Find<TextBox>(TestUi.Page<Control>(form, 9), "MonitorText").Text = "ABCDEFGHIJKLM";
                 TestUi.ClickRow(form, 3);
                 Assert.Equal("ABCDEFGHIJKLM", TestUi.Dic(form)["DTD3_Text"]);

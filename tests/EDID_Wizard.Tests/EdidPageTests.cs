@@ -5,19 +5,6 @@ namespace EDID_Wizard.Tests
 {
     public class EdidPageTests
     {
-        /// <summary>Types a bad entry into the page of the row and clicks the next row: the page shows the message, stays selected, and the dic keeps the old value.</summary>
-        static void AssertRefused(MainForm form, int row, string key, string bad, string message)
-        {
-            TextBox box = TestUi.Find<TextBox>(TestUi.Page<Control>(form, row), key);
-            string good = box.Text;
-            box.Text = bad;
-            Assert.Equal(message, TestUi.Message(() => TestUi.ClickRow(form, row + 1)));
-            Assert.True(TestUi.Find<DataGridView>(TestUi.Detail(form), "dataGridView_EDID").Rows[row].Selected);
-            Assert.True(((PageInfo)TestUi.Page<Control>(form, row)).IsShow());
-            Assert.Equal(good, TestUi.Dic(form)[key]);
-            box.Text = good;
-        }
-
         [Fact]
         public void VendorProductPageSavesEntries()
         {
@@ -39,13 +26,13 @@ namespace EDID_Wizard.Tests
             using (MainForm form = TestUi.Open())
             {
                 TestUi.ClickRow(form, 1);
-                AssertRefused(form, 1, "ManufacturerName", "AB1", "Manufacturer Name: 3 letters A-Z");
-                AssertRefused(form, 1, "ProductCode", "12345", "Product Code: 1-4 hex digits");
-                AssertRefused(form, 1, "ProductCode", "XYZ", "Product Code: 1-4 hex digits");
-                AssertRefused(form, 1, "SerialNumber", "123456789", "Serial Number: 1-8 hex digits");
-                AssertRefused(form, 1, "WeekOfManufacture", "55", "Week Of Manufacture: 0-54");
-                AssertRefused(form, 1, "YearOfManufacture", "1989", "Year Of Manufacture: 1990-2245");
-                AssertRefused(form, 1, "YearOfManufacture", "2246", "Year Of Manufacture: 1990-2245");
+                TestUi.AssertRefused(form, 1, "ManufacturerName", "ManufacturerName", "AB1", "Manufacturer Name: 3 letters A-Z");
+                TestUi.AssertRefused(form, 1, "ProductCode", "ProductCode", "12345", "Product Code: 1-4 hex digits");
+                TestUi.AssertRefused(form, 1, "ProductCode", "ProductCode", "XYZ", "Product Code: 1-4 hex digits");
+                TestUi.AssertRefused(form, 1, "SerialNumber", "SerialNumber", "123456789", "Serial Number: 1-8 hex digits");
+                TestUi.AssertRefused(form, 1, "WeekOfManufacture", "WeekOfManufacture", "55", "Week Of Manufacture: 0-54");
+                TestUi.AssertRefused(form, 1, "YearOfManufacture", "YearOfManufacture", "1989", "Year Of Manufacture: 1990-2245");
+                TestUi.AssertRefused(form, 1, "YearOfManufacture", "YearOfManufacture", "2246", "Year Of Manufacture: 1990-2245");
             }
         }
 
@@ -55,8 +42,8 @@ namespace EDID_Wizard.Tests
             using (MainForm form = TestUi.Open())
             {
                 TestUi.ClickRow(form, 2);
-                AssertRefused(form, 2, "EDIDVersion", "0", "Version: 1-255");
-                AssertRefused(form, 2, "EDIDRevision", "256", "Revision: 0-255");
+                TestUi.AssertRefused(form, 2, "EDIDVersion", "EDIDVersion", "0", "Version: 1-255");
+                TestUi.AssertRefused(form, 2, "EDIDRevision", "EDIDRevision", "256", "Revision: 0-255");
             }
         }
 
@@ -87,11 +74,11 @@ namespace EDID_Wizard.Tests
             using (MainForm form = TestUi.Open())
             {
                 TestUi.ClickRow(form, 3);
-                AssertRefused(form, 3, "MaxHImageSize", "256", "Max H Image Size: 0-255");
-                AssertRefused(form, 3, "MaxVImageSize", "1.5", "Max V Image Size: 0-255");
-                AssertRefused(form, 3, "Gamma", "0.99", "Gamma: 1.00-3.54, a multiple of 0.01");
-                AssertRefused(form, 3, "Gamma", "3.6", "Gamma: 1.00-3.54, a multiple of 0.01");
-                AssertRefused(form, 3, "Gamma", "2.205", "Gamma: 1.00-3.54, a multiple of 0.01");
+                TestUi.AssertRefused(form, 3, "MaxHImageSize", "MaxHImageSize", "256", "Max H Image Size: 0-255");
+                TestUi.AssertRefused(form, 3, "MaxVImageSize", "MaxVImageSize", "1.5", "Max V Image Size: 0-255");
+                TestUi.AssertRefused(form, 3, "Gamma", "Gamma", "0.99", "Gamma: 1.00-3.54, a multiple of 0.01");
+                TestUi.AssertRefused(form, 3, "Gamma", "Gamma", "3.6", "Gamma: 1.00-3.54, a multiple of 0.01");
+                TestUi.AssertRefused(form, 3, "Gamma", "Gamma", "2.205", "Gamma: 1.00-3.54, a multiple of 0.01");
             }
         }
 
@@ -113,8 +100,8 @@ namespace EDID_Wizard.Tests
             using (MainForm form = TestUi.Open())
             {
                 TestUi.ClickRow(form, 4);
-                AssertRefused(form, 4, "RedX", "1.2", "RedX: 0-0.999, a multiple of 0.001");
-                AssertRefused(form, 4, "BlueY", "0.1234", "BlueY: 0-0.999, a multiple of 0.001");
+                TestUi.AssertRefused(form, 4, "RedX", "RedX", "1.2", "RedX: 0-0.999, a multiple of 0.001");
+                TestUi.AssertRefused(form, 4, "BlueY", "BlueY", "0.1234", "BlueY: 0-0.999, a multiple of 0.001");
             }
         }
     }

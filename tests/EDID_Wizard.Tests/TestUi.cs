@@ -72,6 +72,21 @@ namespace EDID_Wizard.Tests
             Click(Find<DataGridView>(Detail(form), "dataGridView_EDID"), 0, row);
         }
 
+        /// <summary>Types a bad entry into a text box of the row's page and clicks the next row: the page shows the message,
+        /// stays selected and shown, and the dic keeps the key's old value; then the good entry is typed back.</summary>
+        public static void AssertRefused(MainForm form, int row, string box, string key, string bad, string message)
+        {
+            TextBox input = Find<TextBox>(Page<Control>(form, row), box);
+            string good = input.Text;
+            string old = Dic(form)[key];
+            input.Text = bad;
+            Assert.Equal(message, Message(() => ClickRow(form, row + 1)));
+            Assert.True(Find<DataGridView>(Detail(form), "dataGridView_EDID").Rows[row].Selected);
+            Assert.True(((PageInfo)Page<Control>(form, row)).IsShow());
+            Assert.Equal(old, Dic(form)[key]);
+            input.Text = good;
+        }
+
         /// <summary>Runs the action, closes the MessageBox that it shows and returns its text (null when none shows).</summary>
         public static string Message(Action action)
         {
