@@ -332,9 +332,10 @@ namespace EDID_Wizard
             if (resolutions == "")
             {
                 videoResolutionGridView.Enabled = flg;
-
-
-                return;
+            }
+            else
+            {
+                videoResolutionGridView.Enabled = true;
             }
 
             string[] ResolutionArray = resolutions.Split(new char[] { ','}, StringSplitOptions.RemoveEmptyEntries);
@@ -540,7 +541,8 @@ namespace EDID_Wizard
                 return 2;
             }
 
-            return 0;
+            //no room for audio
+            return -1;
         }
 
         private void butClearAll_Click(object sender, EventArgs e)

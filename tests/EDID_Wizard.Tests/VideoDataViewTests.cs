@@ -37,6 +37,31 @@ namespace EDID_Wizard.Tests
                 dic["VideoData_BlockSize"] = "11";
                 dic["Audio_DataSize"] = "9";
                 Assert.Equal(2, page.CheckHowMuchAudioCanSet(dic));
+                dic["VideoData_BlockSize"] = "17";
+                Assert.Equal(-1, page.CheckHowMuchAudioCanSet(dic));
+            }
+        }
+
+        [Fact]
+        public void AReloadSetsTheControlsForItsEditFlag()
+        {
+            using (MainForm form = TestUi.Open())
+            {
+                VideoDataView page = TestUi.Page<VideoDataView>(form, 14);
+                Dictionary<string, string> full = new Dictionary<string, string>(TestUi.Dic(form));
+                Dictionary<string, string> none = new Dictionary<string, string>(full);
+                none["VideoData_SelectedResolution"] = "";
+                none["VideoData_IfNativeResolution"] = "";
+                none["VideoData_BlockSize"] = "0";
+                TestUi.Detail(form).InitPage(new Dictionary<string, string>(full), false);
+                TestUi.Detail(form).InitPage(new Dictionary<string, string>(none), true);
+                Application.DoEvents();
+                Assert.True(TestUi.Find<ComboBox>(page, "cbNative").Enabled);
+                Assert.True(TestUi.Find<Button>(page, "butClearAll").Enabled);
+                TestUi.Detail(form).InitPage(new Dictionary<string, string>(none), false);
+                TestUi.Detail(form).InitPage(full, true);
+                Application.DoEvents();
+                Assert.True(TestUi.Find<DataGridView>(page, "videoResolutionGridView").Enabled);
             }
         }
     }
