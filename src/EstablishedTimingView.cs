@@ -91,6 +91,7 @@ namespace EDID_Wizard
         public void SetResolutionData(System.Data.DataTable dt)
         {
             this.resolutionDataTable = dt;
+            resolutionGridView.DataSource = dt;
         }
         #endregion
         #region DataGridView Events
@@ -123,7 +124,7 @@ namespace EDID_Wizard
                 {
                     resolutionDataTable.Rows[i][0] = "false";
                 }
-                return;
+                resolution = new String('0', 24);
             }
             selectedResolution = resolution.ToCharArray();
             for (int i = 0; i < 17; i++)

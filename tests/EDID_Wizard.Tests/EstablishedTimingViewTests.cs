@@ -44,5 +44,37 @@ namespace EDID_Wizard.Tests
                 Assert.False(TestUi.Find<Button>(page, "butSelectAll").Visible);
             }
         }
+
+        [Fact]
+        public void AnEmptyTimingLoadedForEditingShowsTheButtonsAndSavesZeros()
+        {
+            using (MainForm form = TestUi.Open())
+            {
+                Dictionary<string, string> dic = new Dictionary<string, string>(TestUi.Dic(form));
+                dic["EstablishedTiming"] = "000000000000000001010101";
+                TestUi.Detail(form).InitPage(new Dictionary<string, string>(dic), false);
+                dic["EstablishedTiming"] = "";
+                TestUi.Detail(form).InitPage(dic, true);
+                Application.DoEvents();
+                TestUi.ClickRow(form, 5);
+                Assert.True(TestUi.Find<Button>(TestUi.Page<EstablishedTimingView>(form, 5), "butSelectAll").Visible);
+                TestUi.ClickRow(form, 6);
+                Assert.Equal("000000000000000000000000", TestUi.Dic(form)["EstablishedTiming"]);
+            }
+        }
+
+        [Fact]
+        public void SetResolutionDataShowsTheNewTable()
+        {
+            using (MainForm form = TestUi.Open())
+            {
+                TestUi.ClickRow(form, 5);
+                EstablishedTimingView page = TestUi.Page<EstablishedTimingView>(form, 5);
+                DataGridView grid = TestUi.Find<DataGridView>(page, "resolutionGridView");
+                page.SetResolutionData(page.GetResolutionData().Copy());
+                TestUi.Click(grid, 0, 0);
+                Assert.Equal("true", grid[0, 0].Value);
+            }
+        }
     }
 }
