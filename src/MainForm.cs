@@ -32,10 +32,18 @@ namespace EDID_Wizard
             Dictionary<string, string> dic = new Dictionary<string, string>();
             XmlDocument xd = new XmlDocument();
             xd.XmlResolver = null;
-            xd.Load(path);
-            foreach (XmlNode xn in xd.SelectSingleNode("root").SelectNodes("data"))
+            try
             {
-                dic[xn.Attributes["name"].Value] = xn.InnerText;
+                xd.Load(path);
+                foreach (XmlNode xn in xd.SelectSingleNode("root").SelectNodes("data"))
+                {
+                    dic[xn.Attributes["name"].Value] = xn.InnerText;
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Invalid EDID file: " + path);
+                return;
             }
             ucDetail.InitPage(dic, true);
         }
@@ -77,7 +85,7 @@ namespace EDID_Wizard
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ucDetail.saveDataToDict() != 0)
+            if (ucDetail.getDict() == null || ucDetail.saveDataToDict() != 0)
             {
                 return;
             }

@@ -26,5 +26,40 @@ namespace EDID_Wizard.Tests
             }
             File.Delete(path);
         }
+
+        [Fact]
+        public void AnInvalidFileIsReportedAndTheEdidKept()
+        {
+            string path = Path.GetTempFileName();
+            using (MainForm form = TestUi.Open())
+            {
+                Dictionary<string, string> dic = TestUi.Dic(form);
+                foreach (string text in new[] { "<root><data name=\"EDIDRevision\">4</root>", "<edid />" })
+                {
+                    File.WriteAllText(path, text);
+                    Assert.Equal("Invalid EDID file: " + path, TestUi.Message(() => form.OpenEDID(path)));
+                    Assert.Same(dic, TestUi.Dic(form));
+                }
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void AStartWithoutTheDefaultFileReportsItAndSaveWritesNothing()
+        {
+            string file = Path.Combine(Application.StartupPath, "defaultEDID.xml");
+            MainForm form = null;
+            try
+            {
+                Assert.Equal("Invalid EDID file: " + file, TestUi.Message(() => { File.Move(file, file + ".bak"); form = TestUi.Open(); }));
+                ToolStripMenuItem menu = (ToolStripMenuItem)form.MainMenuStrip.Items[0];
+                Assert.Null(TestUi.Message(() => menu.DropDownItems[1].PerformClick()));
+            }
+            finally
+            {
+                File.Move(file + ".bak", file);
+                form.Dispose();
+            }
+        }
     }
 }

@@ -87,7 +87,7 @@ namespace EDID_Wizard.Tests
             input.Text = good;
         }
 
-        /// <summary>Runs the action, closes the MessageBox that it shows and returns its text (null when none shows).</summary>
+        /// <summary>Runs the action, closes the MessageBox or dialog that it shows and returns its text (null when none shows).</summary>
         public static string Message(Action action)
         {
             string text = null;
@@ -98,9 +98,9 @@ namespace EDID_Wizard.Tests
                 {
                     foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                     {
+                        if (open is MainForm) continue;
                         FieldInfo field = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (field == null) continue;
-                        text = (string)field.GetValue(open);
+                        text = field == null ? open.Text : (string)field.GetValue(open);
                         open.Close();
                     }
                 };
