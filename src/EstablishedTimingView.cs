@@ -120,10 +120,6 @@ namespace EDID_Wizard
             string resolution = dic["EstablishedTiming"];
             if (resolution.Equals(String.Empty))
             {
-                for (int i = 0; i < 17; i++)
-                {
-                    resolutionDataTable.Rows[i][0] = "false";
-                }
                 resolution = new String('0', 24);
             }
             selectedResolution = resolution.ToCharArray();
