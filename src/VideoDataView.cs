@@ -267,8 +267,6 @@ namespace EDID_Wizard
                 return false;
             }
 
-            Dictionary<string, string> dicVideoData = new Dictionary<string, string>();
-
             dic["VideoData_BlockSize"] = VideoData_BlockSize.Text;
 
             string pVDResolution = "";
@@ -344,68 +342,67 @@ namespace EDID_Wizard
         public int CheckHowMuchAudioCanSet(Dictionary<string, string> dic)
         {
 
-            int countFormIndex = 0;
             int dtdLen = int.Parse(dic["DTDCountInCEA"]);
-            countFormIndex = 4 + dtdLen * 18;
+            int usedSize = 4 + dtdLen * 18;
 
             if (dic.ContainsKey("Audio_DataSize"))
             {
-                countFormIndex += 1;
+                usedSize += 1;
             }
 
             if (dic.ContainsKey("VideoData_BlockSize"))
             {
-                countFormIndex += int.Parse(dic["VideoData_BlockSize"]) + 1;
+                usedSize += int.Parse(dic["VideoData_BlockSize"]) + 1;
             }
 
             if (dic.ContainsKey("Vendor_DataSize"))
             {
-                countFormIndex += int.Parse(dic["Vendor_DataSize"]) + 1;
+                usedSize += int.Parse(dic["Vendor_DataSize"]) + 1;
             }
 
             if (dic.ContainsKey("Speaker_DataSize"))
             {
-                countFormIndex += int.Parse(dic["Speaker_DataSize"]) + 1;
+                usedSize += int.Parse(dic["Speaker_DataSize"]) + 1;
             }
 
             if (dic.ContainsKey("Colorimetry_DataSize"))
             {
-                countFormIndex += int.Parse(dic["Colorimetry_DataSize"]) + 1;
+                usedSize += int.Parse(dic["Colorimetry_DataSize"]) + 1;
             }
 
             if (dic.ContainsKey("VideoCapability_DataSize"))
             {
-                countFormIndex += int.Parse(dic["VideoCapability_DataSize"]) + 1;
+                usedSize += int.Parse(dic["VideoCapability_DataSize"]) + 1;
             }
 
             if (dic.ContainsKey("VendorSpecificVideo_DataSize"))
             {
-                countFormIndex += int.Parse(dic["VendorSpecificVideo_DataSize"]) + 1;
+                usedSize += int.Parse(dic["VendorSpecificVideo_DataSize"]) + 1;
             }
 
             if (dic.ContainsKey("VendorSpecificAudio_DataSize"))
             {
-                countFormIndex += int.Parse(dic["VendorSpecificAudio_DataSize"]) + 1;
+                usedSize += int.Parse(dic["VendorSpecificAudio_DataSize"]) + 1;
             }
 
-            countFormIndex += 1;
+            usedSize += 1;
 
-            int a = 128 - countFormIndex;
+            int freeSize = 128 - usedSize;
 
-            int b = int.Parse(dic["Audio_DataSize"]);
+            int audioSize = int.Parse(dic["Audio_DataSize"]);
 
-            if (a >= b)
+            if (freeSize >= audioSize)
             {
                 //can insert 
                 return 0;
             }
-            else if (a >= 3 && a < 6)
+            else if (freeSize >= 3 && freeSize < 6)
             {
                 //auto fix to 3 audios
 
                 return 1;
             }
-            else if (a >= 6 && a < 9)
+            else if (freeSize >= 6 && freeSize < 9)
             {
                 //auto fix to 6 audios
 
