@@ -4,7 +4,7 @@ namespace EDID_Wizard
 {
     class MenuBarColor : System.Windows.Forms.ProfessionalColorTable
     {
-        private Color ManuBarCommonColor = ColorTranslator.FromHtml("#52A8EF");
+        private Color MenuBarCommonColor = ColorTranslator.FromHtml("#52A8EF");
         private Color SelectedHighlightColor = Color.FromArgb(14, 91, 154);
         private Color MenuBorderColor = ColorTranslator.FromHtml("#52A8EF");
         private Color MenuItemBorderColor = ColorTranslator.FromHtml("#52A8EF");
@@ -17,7 +17,7 @@ namespace EDID_Wizard
         {
             get
             {
-                return this.ManuBarCommonColor;
+                return this.MenuBarCommonColor;
             }
         }
 
@@ -25,7 +25,7 @@ namespace EDID_Wizard
         {
             get
             {
-                return this.ManuBarCommonColor;
+                return this.MenuBarCommonColor;
             }
         }
 
@@ -33,7 +33,7 @@ namespace EDID_Wizard
         {
             get
             {
-                return this.ManuBarCommonColor;
+                return this.MenuBarCommonColor;
             }
         }
 
@@ -41,7 +41,7 @@ namespace EDID_Wizard
         {
             get
             {
-                return this.ManuBarCommonColor;
+                return this.MenuBarCommonColor;
             }
         }
 
@@ -49,7 +49,7 @@ namespace EDID_Wizard
         {
             get
             {
-                return this.ManuBarCommonColor;
+                return this.MenuBarCommonColor;
             }
         }
 
@@ -57,7 +57,7 @@ namespace EDID_Wizard
         {
             get
             {
-                return this.ManuBarCommonColor;
+                return this.MenuBarCommonColor;
             }
         }
 
@@ -81,13 +81,13 @@ namespace EDID_Wizard
     class MenuItemRenderer : System.Windows.Forms.ToolStripProfessionalRenderer
     {
         private Font textFont = new Font("Verdana", 9, FontStyle.Regular, GraphicsUnit.Point, 0);
-        private Color menuItemSelectedColor = ColorTranslator.FromHtml("#52A8EF");
+        private Color menuItemBackColor = ColorTranslator.FromHtml("#52A8EF");
         private Color menuItemBorderColor = ColorTranslator.FromHtml("#52A8EF");
 
         public MenuItemRenderer() 
             : base(new MenuBarColor())
         {
-            this.menuItemSelectedColor = ColorTranslator.FromHtml("#52A8EF");
+            this.menuItemBackColor = ColorTranslator.FromHtml("#52A8EF");
             this.menuItemBorderColor = ColorTranslator.FromHtml("#52A8EF");
         }
 
@@ -129,8 +129,7 @@ namespace EDID_Wizard
 
         private void DrawMenuDropDownItemHighlight(System.Windows.Forms.ToolStripItemRenderEventArgs e)
         {
-            Rectangle bounds = new Rectangle();
-            bounds = new Rectangle(0, 0, (int)e.Graphics.VisibleClipBounds.Width, (int)e.Graphics.VisibleClipBounds.Height - 1);
+            Rectangle bounds = new Rectangle(0, 0, (int)e.Graphics.VisibleClipBounds.Width, (int)e.Graphics.VisibleClipBounds.Height - 1);
 
             using (System.Drawing.SolidBrush brush =
                 new SolidBrush(Color.FromArgb(14, 91, 154)))
@@ -146,11 +145,10 @@ namespace EDID_Wizard
 
         private void DrawMenuDropDownItemBackColor(System.Windows.Forms.ToolStripItemRenderEventArgs e)
         {
-            Rectangle bounds = new Rectangle();
-            bounds = new Rectangle(0, 0, (int)e.Graphics.VisibleClipBounds.Width, (int)e.Graphics.VisibleClipBounds.Height - 1);
+            Rectangle bounds = new Rectangle(0, 0, (int)e.Graphics.VisibleClipBounds.Width, (int)e.Graphics.VisibleClipBounds.Height - 1);
 
             using (System.Drawing.SolidBrush brush =
-                new SolidBrush(this.menuItemSelectedColor))
+                new SolidBrush(this.menuItemBackColor))
 
             e.Graphics.FillRectangle(brush, bounds);
 
