@@ -544,7 +544,7 @@ namespace EDID_Wizard
         /// <param name="e"></param>
         private void dataGridView_EDID_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue != 38 && e.KeyValue != 40) { return; }
+            if (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down) { return; }
             int flg = 0;
             if (!dic["EDIDVersion"].Equals(String.Empty))//主界面检查向下移动焦点会报错
             {
